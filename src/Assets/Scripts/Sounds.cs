@@ -1,0 +1,38 @@
+using UnityEngine;
+
+public class Sounds : MonoBehaviour {
+	
+	public static float soundlevel ;
+	
+	public static AudioClip Click ;
+	
+	
+	public static Sounds instance2 = null;
+	
+	void Start () {
+		if (instance2 != null)
+		{
+			Destroy (gameObject);
+			Debug.Log ("One Music Destroyed");
+			return ;
+		}
+		instance2 = this ;
+		DontDestroyOnLoad (gameObject);
+		audio.Play ();
+	}
+	
+	public void Pause ()
+	{
+		audio.Pause ();
+	}
+	
+	public void Play ()
+	{
+		audio.Play ();
+	}
+	
+	public void Update ()
+	{
+		audio.volume = soundlevel ;
+	}
+}
