@@ -37,13 +37,13 @@ public class FinalMenu : MonoBehaviour
 	{
 		SpawnItems.DisableGUI = false;
 		SpawnItems.color.a = 1;
-		Temperature.theseColor.a = 1;
-		InGameMenu.menuColor.a = 1;
-		Temperature.playWinter = false;
-		Temperature.playAutumn = false;
-		Temperature.playBeach = false;
-		Temperature.playHoliday = false;
-		Temperature.playLibrary = false;
+		FlexibleSpawnItems.theseColor.a = 1;
+		FlexibleSpawnItems.menuColor.a = 1;
+		FlexibleSpawnItems.playWinter = false;
+		FlexibleSpawnItems.playAutumn = false;
+		FlexibleSpawnItems.playBeach = false;
+		FlexibleSpawnItems.playHoliday = false;
+		FlexibleSpawnItems.playLibrary = false;
 		SoundsStart = true;
 		if (Application.loadedLevel == 2) {TheLevelName = "Winter";}
 		if (Application.loadedLevel == 3) {TheLevelName = "Autumn";}
@@ -118,17 +118,17 @@ public class FinalMenu : MonoBehaviour
 					if(GUI.Button(new Rect(buttonsX,ReloadingButtonY,96,96), string.Empty, Reloading) && showMenu) //reloading menu
 				    {
 						audio.PlayOneShot(ToStart);
-						Temperature.playWinter = true;
-						Temperature.playAutumn = true;
-						Temperature.playBeach = true;
-						Temperature.playHoliday = true;
-						Temperature.playLibrary = true;
+						FlexibleSpawnItems.playWinter = true;
+						FlexibleSpawnItems.playAutumn = true;
+						FlexibleSpawnItems.playBeach = true;
+						FlexibleSpawnItems.playHoliday = true;
+						FlexibleSpawnItems.playLibrary = true;
 						Destroy(GameObject.Find("LeaveSounds"));
 						AutoFade.LoadLevel(0,0.5f,0.5f,Color.white);
 						Destroy(GameObject.Find("NewModel"));
 						foreach (GameObject hat in ClothesOn) {
 							Destroy(hat);}
-							Temperature.ifFinal = false;
+							FlexibleSpawnItems.ifFinal = false;
 			    	}
 
 			if(GUI.Button(new Rect(20,20,128,128), string.Empty, MenuButton))
@@ -154,20 +154,20 @@ public class FinalMenu : MonoBehaviour
 			if (GUI.Button(new Rect(Screen.width - 162, Screen.height - 162, 142, 142), string.Empty, ScreenButton))
             {
 				audio.PlayOneShot(ClickCamera, 0.1f);
-				Temperature.playWinter = true;
-				Temperature.playAutumn = true;
-				Temperature.playBeach = true;
-				Temperature.playHoliday = true;
-				Temperature.playLibrary = true;
+				FlexibleSpawnItems.playWinter = true;
+				FlexibleSpawnItems.playAutumn = true;
+				FlexibleSpawnItems.playBeach = true;
+				FlexibleSpawnItems.playHoliday = true;
+				FlexibleSpawnItems.playLibrary = true;
 				Destroy(GameObject.Find("LeaveSounds"));
 				showbuttons = false;
 				curTime = Time.time;
-				Music.musiclevel = 1;
+				Sounds.soundlevel = 1;
 
 					if (Application.platform == RuntimePlatform.Android) {
 						StartCoroutine("Capture");
 
-						AutoFade.LoadLevel(7,0.5f,0.5f,Color.white);
+						AutoFade.LoadLevel(9,0.5f,0.5f,Color.white);
 					}
 
 					if (Application.platform == RuntimePlatform.WindowsPlayer || Application.platform == RuntimePlatform.WindowsEditor){//PC
@@ -178,7 +178,7 @@ public class FinalMenu : MonoBehaviour
 
 						StartCoroutine("Capture");
 
-						AutoFade.LoadLevel(7,0.5f,0.5f,Color.white);
+						AutoFade.LoadLevel(9,0.5f,0.5f,Color.white);
 					}
 			}
 		}

@@ -76,7 +76,7 @@ public class FlexibleGallery : MonoBehaviour {
 		if (Application.platform == RuntimePlatform.Android){
 			Array_pictures = Directory.GetFiles  ("sdcard/DCIM", "*Screenshot*.jpg");
 		}
-		
+		System.Array.Sort (Array_pictures);//По имени - по времени снимка, последний - самый новый
 		n=Array_pictures.Length-1;
 		Name= new string[Array_pictures.Length] ;
 		for (int i=Array_pictures.Length-1 ; i>=0 ; i--)

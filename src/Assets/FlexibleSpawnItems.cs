@@ -110,7 +110,7 @@ public partial class FlexibleSpawnItems : MonoBehaviour
 	public AudioClip Return;
 	public AudioClip Tin;
 	public AudioClip LeaveDressingRoom;
-	public static Music perehod;
+	public static Sounds perehod;
 	
 	public GameObject[] UnWearedClothes;
 	public GameObject[] WearedClothes;
@@ -181,6 +181,9 @@ public partial class FlexibleSpawnItems : MonoBehaviour
 	public bool showSarasa;
 	public Button BestfreeButton;
 	public bool showBestfree;
+	public bool showCalnorel;
+	public bool showMeldeNix;
+	public bool showSelbera;
 	public Button AdvertFreedaButton;
 	public Button AdvertSarasaButton;
 	public Button AdvertBestfreeButton;
@@ -219,7 +222,7 @@ public partial class FlexibleSpawnItems : MonoBehaviour
 	public Color YourAdvTextColor=Color.white;
 	public bool isYourAdvVisible=false;
 	public float YourAdvAlpha;
-	public float OurAdvAlpha;
+	public float OurAdvAlpha=1f;
 	public bool isAdvWasClosed=false;
 	
 	public string[] WinterScreenshots;
@@ -238,6 +241,8 @@ public partial class FlexibleSpawnItems : MonoBehaviour
 	public static bool playLibrary;
 	public static bool playSchool;
 	public static bool playSport;
+	public static Color theseColor=Color.white;
+	public static Color menuColor=Color.white;
 
 	void Awake()
 	{
@@ -336,5 +341,6 @@ public partial class FlexibleSpawnItems : MonoBehaviour
 			sport=7 ;
 			wearedSport=0;
 		}
+		StartCoroutine("FadeOurAdvert");
 	}
 }

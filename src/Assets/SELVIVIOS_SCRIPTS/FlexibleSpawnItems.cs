@@ -653,5 +653,6 @@ public partial class FlexibleSpawnItems : MonoBehaviour {
             YourAdvAlpha = 1;
             isYourAdvVisible = true;
         }
+        StartCoroutine("FadeYourAdvert");
     }
 }

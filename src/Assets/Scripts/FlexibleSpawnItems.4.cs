@@ -17,7 +17,7 @@ public partial class FlexibleSpawnItems : MonoBehaviour {
 			OurAdvAlpha = 1f;
 			isYourAdvVisible = false;
 		}
-
+		StartCoroutine("FadeOurAdvert");
 	}
 
 	IEnumerator ShowLangs(){

@@ -273,7 +273,7 @@ public class FrexibleScreenshot : MonoBehaviour {
 		Destroy (Sound); 
 		showbuttons = false;
 		curTime = Time.time;
-		Music.musiclevel = 1f;
+		Sounds.soundlevel = 1f;
 		if (Application.platform == RuntimePlatform.Android){
 			StartCoroutine ("Capture");
 			AutoFade.LoadLevel(9, .5f, .5f, Color.white);

@@ -111,7 +111,7 @@ public class SpawnItems : MonoBehaviour {
 			if (GUI.Button (new Rect (Screen.width - 116, Screen.height - 116, 96, 96), string.Empty, Authors) && DisableGUI == false) {
 				audio.PlayOneShot(Tin, 0.05f);
 				About = true;
-				TouchMoving.GUIDrag = false;
+				DragPrefabsByImya.GUIDrag = false;
 				StartCoroutine ("In");
 			}
 			
@@ -1242,7 +1242,7 @@ public class SpawnItems : MonoBehaviour {
 			alpha = 0.1f;
 			beta = 0.1f; 
 			About = false;
-			TouchMoving.GUIDrag = true;
+			DragPrefabsByImya.GUIDrag = true;
 		}
 	}
 	void Update () {

@@ -4,6 +4,7 @@ using UnityEngine.UI;
 public class DragPrefabsByImya : MonoBehaviour {
 
 	public static bool weared;
+	public static bool GUIDrag;
 	public Vector2 point;
 	public Vector2 current;
 	public static Vector2 wearedspawn;
@@ -57,7 +58,7 @@ public class DragPrefabsByImya : MonoBehaviour {
 			FlexibleSpawnItems.wearedSummer--;
 		if (name == "Pareo_1")
 			FlexibleSpawnItems.wearedSummer--;
-		if ((name == "Shoes_1") || (name == "HolidaySoes_1") || (name == "JapShoes_1"))
+		if ((name == "Shoes_1") || (name == "HolidayShoes_1") || (name == "JapShoes_1"))
 			FlexibleSpawnItems.wearedSummer--;
 		if ((name == "BeachBag_1") || (name == "BeachBagNew_1"))
 			FlexibleSpawnItems.wearedSummer--;
@@ -162,7 +163,7 @@ public class DragPrefabsByImya : MonoBehaviour {
 			FlexibleSpawnItems.wearedSummer++;
 		if (name == "Pareo_1")
 			FlexibleSpawnItems.wearedSummer++;
-		if ((name == "Shoes_1") || (name == "HolidaySoes_1") || (name == "JapShoes_1"))
+		if ((name == "Shoes_1") || (name == "HolidayShoes_1") || (name == "JapShoes_1"))
 			FlexibleSpawnItems.wearedSummer++;
 		if ((name == "BeachBag_1") || (name == "BeachBagNew_1"))
 			FlexibleSpawnItems.wearedSummer++;

@@ -309,7 +309,7 @@ public class NewStartMenu : MonoBehaviour
             if (GUI.Button(new Rect(buttonsX, GalleryButtonY, 96, 96), " ", MenuGallery))
             {
                 audio.PlayOneShot(ClickButton);
-                AutoFade.LoadLevel(7, 0.2f, 0.2f, Color.white);
+                AutoFade.LoadLevel(9, 0.2f, 0.2f, Color.white);
             }
         }
 

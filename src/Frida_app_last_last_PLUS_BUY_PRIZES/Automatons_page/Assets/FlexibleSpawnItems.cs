@@ -7,7 +7,9 @@ public partial class FlexibleSpawnItems : MonoBehaviour {
 		//Включаем все нужные сезоны, вызываем всякие нужности
 		public void ClickGoButton () {
 			// Прячем баннер
-			if ( !MyVars.isPremiumVersion ) {bannerView.Hide ();}
+			if ( Application.platform == RuntimePlatform.Android && !MyVars.isPremiumVersion ) {bannerView.Hide ();}
+			//Запоминаем, был ли включен режим чтения, для имени фотографии
+			MyVars.wasCanReadActive = MyVars.canRead;
 			//Если мы выбрали любой из сезонов, то включает их для проигрывания
 			if ( season == "Зима" ) {playWinter = true;}
 			if ( season == "Осень" ) {playAutumn = true;}
@@ -62,6 +64,12 @@ public partial class FlexibleSpawnItems : MonoBehaviour {
 		//Задняя картинка для панели с авторами
 		AuthorBackground.renderer.material.color = AuthorBackgroundColor;
 		AuthorBackgroundColor.a = AuthorBackgroundAlpha;
+		//Альфа нашей рекламы и надписи "здесь может быть ваша реклама"
+		OurAdv.color = new Color(1,1,1,OurAdvAlpha);
+		YourAdv.color = YourAdvColor;
+		YourAdvColor.a = YourAdvAlpha;
+		YourAdvText.color = YourAdvTextColor;
+		YourAdvTextColor.a = YourAdvAlpha;
 
 		//Если не включен авторский экран, делаем активным первый камваз, который меню уровня
 		if ( AuthorScreen == false && goToNextLevel == false ) {
