@@ -373,7 +373,7 @@ namespace UnityEngine
 
 		// ---------- show ----------
 
-		static string Number(float f) { return f.ToString("0.###", CultureInfo.InvariantCulture); }
+		static string Number(float f) { return (Math.Round(f, 3) + 0.0).ToString("0.###", CultureInfo.InvariantCulture); }
 
 		/// <summary>The scene, one item a line: level, objects, texts, the last OnGUI, then the events since the last Show.</summary>
 		public static List<string> Show()
@@ -391,6 +391,8 @@ namespace UnityEngine
 					line += " sprite=" + image.sprite.name;
 				if (color != null)
 					line += " color=" + Number(color.Value.r) + "," + Number(color.Value.g) + "," + Number(color.Value.b) + "," + Number(color.Value.a);
+				if (go.GetComponent<AudioSource>() != null && go.GetComponent<AudioSource>().volume != 1f)
+					line += " volume=" + Number(go.GetComponent<AudioSource>().volume);
 				if (go.GetComponent<CanvasGroup>() != null)
 					line += " alpha=" + Number(go.GetComponent<CanvasGroup>().alpha);
 				lines.Add(line);

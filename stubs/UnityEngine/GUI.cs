@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's immediate-mode GUI: a Button answers the host's pending tap
-// (scroll views offset it); what each control shows is kept for the host's `show`.
+// (scroll views offset and clip it); what each control shows is kept for the host's `show`.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -15,8 +15,9 @@ namespace UnityEngine
 
 	public static class GUI
 	{
-		static readonly Stack<Vector2> scrolls = new Stack<Vector2>();
+		static readonly Stack<(Vector2, Rect?)> scrolls = new Stack<(Vector2, Rect?)>();
 		static Vector2 origin;
+		static Rect? clip;
 
 		public static GUISkin skin;
 		public static Color color = Color.white;
@@ -24,7 +25,7 @@ namespace UnityEngine
 		static bool Tapped(Rect r)
 		{
 			var at = new Rect(r.x + origin.x, r.y + origin.y, r.width, r.height);
-			if (Engine.tap == null || !at.Contains(Engine.tap.Value))
+			if (Engine.tap == null || !at.Contains(Engine.tap.Value) || (clip != null && !clip.Value.Contains(Engine.tap.Value)))
 				return false;
 			Engine.tap = null;
 			return true;
@@ -57,11 +58,12 @@ namespace UnityEngine
 
 		public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect)
 		{
-			scrolls.Push(origin);
+			scrolls.Push((origin, clip));
+			clip = new Rect(origin.x + position.x, origin.y + position.y, position.width, position.height);
 			origin = new Vector2(origin.x + position.x - scrollPosition.x, origin.y + position.y - scrollPosition.y);
 			return scrollPosition;
 		}
 
-		public static void EndScrollView() { origin = scrolls.Pop(); }
+		public static void EndScrollView() { (origin, clip) = scrolls.Pop(); }
 	}
 }
