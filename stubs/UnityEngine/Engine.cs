@@ -162,7 +162,8 @@ namespace UnityEngine
 		/// <summary>A component type by its class name, from the game or from this stand-in.</summary>
 		public static Type ScriptType(string name)
 		{
-			return AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => a.GetTypes())
+			return AppDomain.CurrentDomain.GetAssemblies()
+				.Where(a => a == typeof(Engine).Assembly || a.GetReferencedAssemblies().Any(r => r.Name == "UnityEngine")).SelectMany(a => a.GetTypes())
 				.FirstOrDefault(t => t.Name == name && typeof(Component).IsAssignableFrom(t))
 				?? throw new ArgumentException("No script " + name);
 		}

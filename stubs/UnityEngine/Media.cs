@@ -2,7 +2,6 @@
 // (no sound device), Texture2D holds pixels and encodes them through StbImageWriteSharp, WWW reads
 // file:/// addresses under the working directory (decoded through StbImageSharp) and sends the rest with HttpClient.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Net.Http;
 using System.Text;

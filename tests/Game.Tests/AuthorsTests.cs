@@ -3,13 +3,10 @@ namespace Game.Tests;
 /// <summary>Job 8: the authors' screen, site links, privacy policy, tip and greeting card (FlexibleSpawnItems).</summary>
 public class AuthorsTests
 {
-	static string[] Room(params string[] steps) =>
-		new[] { "click 200 580", "wait 2.5" }.Concat(steps.SelectMany(s => s.Contains(' ') || s == "show" ? new[] { s } : new[] { "press Dressing " + s, "wait 0.05" })).ToArray();
-
 	[Fact]
 	public void AuthorsScreenHidesTheClothesAndShowsEachAuthor()
 	{
-		var shows = Play.Shows(new Play().Run(0, Room("SpawnCap", "mouse Cap_1 down", "SpawnWinterHat", "SwitchCanvas", "wait 1", "show",
+		var shows = Play.Shows(new Play().Run(0, Play.Room("SpawnCap", "mouse Cap_1 down", "SpawnWinterHat", "SwitchCanvas", "wait 1", "show",
 			"ShowAuthIdea", "show", "ShowAuthIdea", "ShowAuthProger", "show", "ShowAuthProger", "SwitchCanvas", "wait 1", "show")));
 		Assert.Contains("active=False", Play.Object(shows[0], "WinterHat_1"));
 		Assert.Contains("active=False", Play.Object(shows[0], "Cap_1_un"));
@@ -31,7 +28,7 @@ public class AuthorsTests
 	[Fact]
 	public void SiteLinksAskFirst()
 	{
-		var shows = Play.Shows(new Play().Run(0, Room("SwitchCanvas", "ClickAuthCalnorel", "ShowAuthCloudText", "show", "ClickAuthNoButton", "show",
+		var shows = Play.Shows(new Play().Run(0, Play.Room("SwitchCanvas", "ClickAuthCalnorel", "ShowAuthCloudText", "show", "ClickAuthNoButton", "show",
 			"ClickAuthMeldeNix", "show", "ClickAuthYesButton", "show", "ClickAuthSelbera", "ClickAuthYesButton", "show")));
 		Assert.Contains("active=True", Play.Object(shows[0], "AuthorCloudText"));
 		Assert.Contains("text AuthorCloudText \"Visit the GamesPortal.example site?\"", shows[0]);
@@ -48,7 +45,7 @@ public class AuthorsTests
 	[Fact]
 	public void PrivacyPolicyAndTheTip()
 	{
-		var shows = Play.Shows(new Play().Pref("Read", "1").Run(0, Room("ClickOpenPolicy", "show", "ClickClosePolicy", "show",
+		var shows = Play.Shows(new Play().Pref("Read", "1").Run(0, Play.Room("ClickOpenPolicy", "show", "ClickClosePolicy", "show",
 			"ShowTipArrow", "wait 0.5", "show", "wait 6", "show")));
 		Assert.Contains("active=True", Play.Object(shows[0], "PolicyBack"));
 		Assert.Contains("active=False", Play.Object(shows[0], "OpenPolicyButton"));

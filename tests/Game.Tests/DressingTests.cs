@@ -3,22 +3,15 @@ namespace Game.Tests;
 /// <summary>Jobs 3-6: the dressing room's task, dressing by buttons and by dragging, leaving with Go.</summary>
 public class DressingTests
 {
-	const string Winter = "click 200 580";
-
-	static string Line(string show, string start) => show.Split('\n').FirstOrDefault(l => l.StartsWith(start)) ?? "";
-
-	static string[] Press(params string[] methods) =>
-		methods.SelectMany(m => new[] { "press Dressing " + m, "wait 0.05" }).ToArray();
-
-	static string[] Winter8 = Press("SpawnWinterHat", "SpawnWinterBoots", "SpawnWinterSocks", "SpawnWinterJacket",
-		"SpawnWinterPants", "SpawnWinterSweater", "SpawnWinterMittens", "SpawnSnowboard");
+	static readonly string[] Winter8 = { "SpawnWinterHat", "SpawnWinterBoots", "SpawnWinterSocks", "SpawnWinterJacket",
+		"SpawnWinterPants", "SpawnWinterSweater", "SpawnWinterMittens", "SpawnSnowboard" };
 
 	// ---------- 3: задание ----------
 
 	[Fact]
 	public void WinterTaskInReadingMode()
 	{
-		var show = Play.Shows(new Play().Pref("Read", "1").Run(0, Winter, "wait 2.5", "show"))[0];
+		var show = Play.Shows(new Play().Pref("Read", "1").Run(0, Play.Room("show")))[0];
 		Assert.StartsWith("level 1", show);
 		Assert.Contains("object WinterPrefab(Clone)", show);
 		Assert.Contains("text CloudText \"HI! MY NAME IS FREEDA. IT IS SNOWY OUTSIDE", show);
@@ -32,7 +25,7 @@ public class DressingTests
 	[Fact]
 	public void WithoutReadingGoComesAtOnce()
 	{
-		var show = Play.Shows(new Play().Run(0, Winter, "wait 2.5", "show"))[0];
+		var show = Play.Shows(new Play().Run(0, Play.Room("show")))[0];
 		Assert.Contains("active=True", Play.Object(show, "GoBut"));
 		Assert.Contains("text GoButText \"Let's Go!\"", show);
 		Assert.Contains("active=False", Play.Object(show, "ProgressBack"));
@@ -44,8 +37,7 @@ public class DressingTests
 	[Fact]
 	public void ButtonsWearExcludeAndRelayer()
 	{
-		var shows = Play.Shows(new Play().Run(0, new[] { Winter, "wait 2.5" }.Concat(Press("SpawnCap", "SpawnWinterHat")).Append("show")
-			.Concat(Press("SpawnDiadem")).Append("show").Concat(Press("SpawnWinterHat")).Append("show").ToArray()));
+		var shows = Play.Shows(new Play().Run(0, Play.Room("SpawnCap", "SpawnWinterHat", "show", "SpawnDiadem", "show", "SpawnWinterHat", "show")));
 		Assert.Contains("object WinterHat_1 tag=wearedtag active=True", shows[0]);
 		Assert.DoesNotContain("object Cap_1 ", shows[0]);
 		// Диадема под шапкой: шапку надевают заново, поверх.
@@ -68,10 +60,7 @@ public class DressingTests
 	public void EverySpawnButtonPutsItsItemOnAndOff()
 	{
 		var items = Items.Split(' ').Select(w => w.Split('=')).Select(p => ("Spawn" + p[0], p[^1] + "_1")).ToArray();
-		var commands = new List<string> { Winter, "wait 2.5" };
-		foreach (var (method, _) in items)
-			commands.AddRange(Press(method).Append("show").Concat(Press(method)).Append("show"));
-		var shows = Play.Shows(new Play().Run(0, commands.ToArray()));
+		var shows = Play.Shows(new Play().Run(0, Play.Room(items.SelectMany(i => new[] { i.Item1, "show", i.Item1, "show" }).ToArray())));
 		Assert.Equal(2 * items.Length, shows.Length);
 		for (int i = 0; i < items.Length; i++)
 		{
@@ -83,8 +72,7 @@ public class DressingTests
 	[Fact]
 	public void AllEightWinterItemsBringGoInReadingMode()
 	{
-		var commands = new[] { Winter, "wait 2.5" }.Concat(Winter8.Take(14)).Append("show").Concat(Winter8.Skip(14)).Append("show");
-		var shows = Play.Shows(new Play().Pref("Read", "1").Run(0, commands.ToArray()));
+		var shows = Play.Shows(new Play().Pref("Read", "1").Run(0, Play.Room(Winter8.Take(7).Append("show").Concat(Winter8.Skip(7)).Append("show").ToArray())));
 		Assert.Contains("size=84,20 sprite=ProgressPart", Play.Object(shows[0], "Progress"));
 		Assert.Contains("active=False", Play.Object(shows[0], "GoBut"));
 		Assert.Contains("size=100,20 sprite=ProgressFull", Play.Object(shows[1], "Progress"));
@@ -97,9 +85,8 @@ public class DressingTests
 	[Fact]
 	public void ClickTakesOffDragToTheDollWearsAgain()
 	{
-		var shows = Play.Shows(new Play().Pref("Read", "1").Run(0, new[] { Winter, "wait 2.5" }.Concat(Press("SpawnWinterHat")).Concat(new[] {
-			"mouse WinterHat_1 down 0 0", "wait 0.05", "show" }).Concat(Press("SpawnCap")).Concat(new[] { "mouse WinterHat_1_un drag 0.3 0.2", "show",
-			"mouse WinterHat_1_un up 0.3 0.2", "wait 0.05", "show" }).ToArray()));
+		var shows = Play.Shows(new Play().Pref("Read", "1").Run(0, Play.Room("SpawnWinterHat", "mouse WinterHat_1 down 0 0", "wait 0.05", "show",
+			"SpawnCap", "mouse WinterHat_1_un drag 0.3 0.2", "show", "mouse WinterHat_1_un up 0.3 0.2", "wait 0.05", "show")));
 		Assert.DoesNotContain("object WinterHat_1 ", shows[0]);
 		Assert.Matches(@"object WinterHat_1_un tag=unwearedtag active=True pos=-[2-8][.\d]*,3.5", shows[0]);
 		Assert.Contains("size=0,20", Play.Object(shows[0], "Progress"));
@@ -113,9 +100,8 @@ public class DressingTests
 	[Fact]
 	public void DroppedFarOffIsGoneNearTheSideItStays()
 	{
-		var shows = Play.Shows(new Play().Run(0, new[] { Winter, "wait 2.5" }.Concat(Press("SpawnCap", "SpawnWinterBoots")).Concat(new[] {
-			"mouse Cap_1 down", "mouse Boots_1 down", "wait 0.05",
-			"mouse Cap_1_un drag -9.5 0", "mouse Cap_1_un up -9.5 0", "mouse Boots_1_un drag -5 -1", "mouse Boots_1_un up -5 -1", "wait 0.05", "show" }).ToArray()));
+		var shows = Play.Shows(new Play().Run(0, Play.Room("SpawnCap", "SpawnWinterBoots", "mouse Cap_1 down", "mouse Boots_1 down", "wait 0.05",
+			"mouse Cap_1_un drag -9.5 0", "mouse Cap_1_un up -9.5 0", "mouse Boots_1_un drag -5 -1", "mouse Boots_1_un up -5 -1", "wait 0.05", "show")));
 		Assert.DoesNotContain("object Cap_1", shows[0]);
 		Assert.Contains("object Boots_1_un tag=unwearedtag active=True pos=-5,-1", shows[0]);
 		Assert.DoesNotContain("object Boots_1 ", shows[0]);
@@ -124,9 +110,9 @@ public class DressingTests
 	[Fact]
 	public void HolidayShoesCountForTheBeach()
 	{
-		var shows = Play.Shows(new Play().Seasons(2).Pref("Read", "1").Run(0, new[] { "click 440 270", "wait 2.5" }
-			.Concat(Press("SpawnHolidayShoes")).Append("show").Concat(Press("SpawnHolidayShoes")).Append("show").ToArray()));
-		Assert.Contains("GOING TO THE BEACH", Line(shows[0], "text CloudText"));
+		var shows = Play.Shows(new Play().Seasons(2).Pref("Read", "1").Run(0, Play.Steps("click 440 270", "wait 2.5",
+			"SpawnHolidayShoes", "show", "SpawnHolidayShoes", "show")));
+		Assert.Contains("GOING TO THE BEACH", Play.Text(shows[0], "CloudText"));
 		Assert.Contains("size=16,20", Play.Object(shows[0], "Progress"));
 		Assert.Contains("size=0,20", Play.Object(shows[1], "Progress"));
 	}
@@ -136,8 +122,7 @@ public class DressingTests
 	[Fact]
 	public void GoKeepsTheClothesAndOpensTheWinterPhoto()
 	{
-		var shows = Play.Shows(new Play().Run(0, new[] { Winter, "wait 2.5" }.Concat(Press("SpawnWinterHat", "ClickGoButton"))
-			.Concat(new[] { "show", "wait 2", "mouse WinterHat_1 down", "wait 0.05", "show" }).ToArray()));
+		var shows = Play.Shows(new Play().Run(0, Play.Room("SpawnWinterHat", "ClickGoButton", "show", "wait 2", "mouse WinterHat_1 down", "wait 0.05", "show")));
 		Assert.Contains("object LeaveSounds ", shows[0]);
 		Assert.Contains("banner YOUR_ADMOB_BANNER_AD_UNIT_ID Banner Bottom hidden", shows[0]);
 		Assert.StartsWith("level 2", shows[1]);

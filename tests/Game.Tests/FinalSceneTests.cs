@@ -5,9 +5,8 @@ namespace Game.Tests;
 /// <summary>Job 10: the final scene (FrexibleScreenshot), and job 11: the older one (FinalMenu, IMGUI).</summary>
 public class FinalSceneTests
 {
-	static readonly string[] WinterDressedAndGone = new[] { "click 200 580", "wait 2.5" }.Concat(new[] { "SpawnWinterHat", "SpawnWinterBoots",
-		"SpawnWinterSocks", "SpawnWinterJacket", "SpawnWinterPants", "SpawnWinterSweater", "SpawnWinterMittens", "SpawnSnowboard", "ClickGoButton" }
-		.SelectMany(m => new[] { "press Dressing " + m, "wait 0.05" })).Append("wait 2").ToArray();
+	static readonly string[] WinterDressedAndGone = Play.Room("SpawnWinterHat", "SpawnWinterBoots", "SpawnWinterSocks", "SpawnWinterJacket",
+		"SpawnWinterPants", "SpawnWinterSweater", "SpawnWinterMittens", "SpawnSnowboard", "ClickGoButton", "wait 2");
 
 	static string OnlyPhoto(Play play) => Path.GetFileName(Assert.Single(Directory.GetFiles(play.PhotoFolder)));
 

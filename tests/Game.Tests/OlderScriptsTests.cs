@@ -24,19 +24,23 @@ public class OlderScriptsTests
 	[Fact]
 	public void OldRoomAuthorsScreen()
 	{
+		// Автор идеи, художник и программист: нажатие увеличивает, второе (по увеличенной) возвращает.
 		var shows = Play.Shows(new Play().Run(1, "add OldRoom SpawnItems", "wait 0.1", "click 1200 650", "wait 0.5", "show",
-			"click 470 320", "wait 1", "show", "click 470 320", "wait 1", "click 760 490", "wait 0.05", "show",
+			"click 470 320", "wait 1", "show", "click 470 320", "wait 1", "click 610 320", "wait 1", "show", "click 610 320", "wait 1",
+			"click 760 320", "wait 1", "show", "click 600 320", "wait 1", "click 760 490", "wait 0.05", "show",
 			"click 890 40", "wait 0.05", "show", "click 760 490", "click 830 40", "wait 0.05", "show", "click 1200 650", "wait 1", "show"));
 		Assert.Contains("gui \"AuthFonSea\" Box", shows[0]);
 		Assert.Equal("Команда разработчиков|Наши сайтьы", Labels(shows[0]));
 		Assert.Equal("Автор идеи|Иван Петров", Labels(shows[1]));
 		Assert.Contains("sound Wow", shows[1]);
-		Assert.Equal("Команда разработчиков|Наши сайтьы|Перейти на сайт studio-one.example?", Labels(shows[2]));
-		Assert.Equal("Команда разработчиков|Наши сайтьы", Labels(shows[3]));
-		Assert.DoesNotContain("url ", shows[3]);
-		Assert.Contains("url http://www.studio-one.example", shows[4]);
-		Assert.Contains("gui \"capy1\" Button", shows[5]);
-		Assert.DoesNotContain("AuthFonSea", shows[5]);
+		Assert.Equal("Художник|Анна Соколова", Labels(shows[2]));
+		Assert.Equal("Программист|Олег Кузнецов", Labels(shows[3]));
+		Assert.Equal("Команда разработчиков|Наши сайтьы|Перейти на сайт studio-one.example?", Labels(shows[4]));
+		Assert.Equal("Команда разработчиков|Наши сайтьы", Labels(shows[5]));
+		Assert.DoesNotContain("url ", shows[5]);
+		Assert.Contains("url http://www.studio-one.example", shows[6]);
+		Assert.Contains("gui \"capy1\" Button", shows[7]);
+		Assert.DoesNotContain("AuthFonSea", shows[7]);
 	}
 
 	[Fact]

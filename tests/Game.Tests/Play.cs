@@ -74,6 +74,17 @@ sealed class Play
 		return output;
 	}
 
+	/// <summary>Commands; a bare method name is a press of the dressing room's button and a moment's wait.</summary>
+	public static string[] Steps(params string[] steps) =>
+		steps.SelectMany(s => s.Contains(' ') || s == "show" ? new[] { s } : new[] { "press Dressing " + s, "wait 0.05" }).ToArray();
+
+	/// <summary>Into the winter dressing room from the start menu, then the steps.</summary>
+	public static string[] Room(params string[] steps) => new[] { "click 200 580", "wait 2.5" }.Concat(Steps(steps)).ToArray();
+
+	/// <summary>The text of Text object NAME in a show block.</summary>
+	public static string Text(string show, string name) =>
+		show.Split('\n').FirstOrDefault(l => l.StartsWith("text " + name + " "))?.Substring(("text " + name + " ").Length) ?? "";
+
 	/// <summary>The show blocks of an output, each from its "level" line.</summary>
 	public static string[] Shows(string output) =>
 		output.Split("\nlevel ").Select((s, i) => i == 0 ? s : "level " + s).Where(s => s.StartsWith("level ")).ToArray();

@@ -3,13 +3,10 @@ namespace Game.Tests;
 /// <summary>Job 7: the dressing room's menu (FlexibleSpawnItems).</summary>
 public class RoomMenuTests
 {
-	static string[] Room(params string[] steps) =>
-		new[] { "click 200 580", "wait 2.5" }.Concat(steps.SelectMany(s => s.Contains(' ') || s == "show" ? new[] { s } : new[] { "press Dressing " + s, "wait 0.05" })).ToArray();
-
 	[Fact]
 	public void MenuSlidesOutAndBack()
 	{
-		var shows = Play.Shows(new Play().Pref("Read", "1").Run(0, Room("ToggleMenu", "wait 1", "show", "ToggleMenu", "wait 1", "show")));
+		var shows = Play.Shows(new Play().Pref("Read", "1").Run(0, Play.Room("ToggleMenu", "wait 1", "show", "ToggleMenu", "wait 1", "show")));
 		Assert.Contains("pos=70,-570", Play.Object(shows[0], "ExitBut"));
 		Assert.Contains("pos=70,-370", Play.Object(shows[0], "ReloadBut"));
 		Assert.Contains("pos=70,-270", Play.Object(shows[0], "SoundBut"));
@@ -29,7 +26,7 @@ public class RoomMenuTests
 	public void LanguageButtonsChangeTheTexts(string method, string button, string team, string task, string saved)
 	{
 		var play = new Play { Lang = method == "SwitchEngLang" ? "ru_RU.UTF-8" : "en_US.UTF-8" }.Pref("Read", "1");
-		var output = play.Run(0, Room(method, "show", "CloseGame", "press RateUs ClickYes"));
+		var output = play.Run(0, Play.Room(method, "show", "CloseGame", "press RateUs ClickYes"));
 		var show = Play.Shows(output)[0];
 		Assert.Contains("text OurTeamText \"" + team + "\"", show);
 		Assert.Contains("text CloudText \"" + task, show);
@@ -42,7 +39,7 @@ public class RoomMenuTests
 	public void ReadingModeSwitchShowsTheLanguagesAndTheProgress()
 	{
 		var play = new Play();
-		var shows = Play.Shows(play.Run(0, Room("SwitchHardness", "wait 1", "show", "HardnessLevelHovered", "show", "HardnessLevelPressed", "show",
+		var shows = Play.Shows(play.Run(0, Play.Room("SwitchHardness", "wait 1", "show", "HardnessLevelHovered", "show", "HardnessLevelPressed", "show",
 			"SwitchHardness", "wait 1", "show", "HardnessLevelHovered", "show", "SwitchHardness", "CloseGame", "press RateUs ClickYes")));
 		Assert.Contains("sprite=AdultLevelSprite", Play.Object(shows[0], "HardnessBut"));
 		Assert.Contains("sound AdultLaugh", shows[0]);
@@ -60,7 +57,7 @@ public class RoomMenuTests
 	[Fact]
 	public void VolumeButtonAndItsSprites()
 	{
-		var shows = Play.Shows(new Play().Run(0, Room("SwitchVolume", "show", "SoundButtonHovered", "show", "SoundButtonPressed", "show",
+		var shows = Play.Shows(new Play().Run(0, Play.Room("SwitchVolume", "show", "SoundButtonHovered", "show", "SoundButtonPressed", "show",
 			"SwitchVolume", "show", "SoundButtonHovered", "show", "SoundButtonNormal", "show")));
 		var sprites = shows.Select(s => Play.Object(s, "SoundBut").Split("sprite=")[1].Split(' ')[0]);
 		Assert.Equal(new[] { "SoundOffSprite", "SoundOffSpriteHovered", "SoundOffSpritePressed", "SoundOnSprite", "SoundOnSpriteHovered", "SoundOnSprite" }, sprites);
@@ -69,7 +66,7 @@ public class RoomMenuTests
 	[Fact]
 	public void ReloadGoesToTheStartWithTheLevelFromPhotos()
 	{
-		var shows = Play.Shows(new Play().Seasons(2).Pref("Read", "1").Run(0, Room("RenevScene", "wait 2", "show", "level 1", "wait 0.1", "show")));
+		var shows = Play.Shows(new Play().Seasons(2).Pref("Read", "1").Run(0, Play.Room("RenevScene", "wait 2", "show", "level 1", "wait 0.1", "show")));
 		Assert.StartsWith("level 0", shows[0]);
 		Assert.Contains("sound Return", shows[0]);
 		Assert.Contains("banner YOUR_ADMOB_BANNER_AD_UNIT_ID Banner Bottom hidden", shows[0]);
@@ -79,7 +76,7 @@ public class RoomMenuTests
 	[Fact]
 	public void CloseAsksAndGalleryLeaves()
 	{
-		var shows = Play.Shows(new Play().Seasons(1).Run(0, Room("show", "CloseGame", "show", "GoToGallery", "wait 1", "show")));
+		var shows = Play.Shows(new Play().Seasons(1).Run(0, Play.Room("show", "CloseGame", "show", "GoToGallery", "wait 1", "show")));
 		Assert.Contains("active=False", Play.Object(shows[0], "RateUsBackground"));
 		Assert.Contains("active=True", Play.Object(shows[0], "GalleryBut"));
 		Assert.Contains("active=True", Play.Object(shows[1], "RateUsBackground"));
