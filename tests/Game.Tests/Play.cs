@@ -16,13 +16,16 @@ sealed class Play
 
 	static readonly Lazy<int> Server = new Lazy<int>(StartServer);
 
-	public readonly string Dir = Directory.CreateTempSubdirectory("freeda").FullName;
+	// Рабочие папки запусков - в выводе сборки тестов.
+	static string NewFolder() => Directory.CreateDirectory(Path.Combine(Bin.FullName, "runs", Guid.NewGuid().ToString("N"))).FullName;
+
+	public readonly string Dir = NewFolder();
 	public string Platform = "Android", Lang = "en_US.UTF-8";
 	public bool Online;
 	public string Stderr;
 
 	/// <summary>The folder the web server stand-in keeps uploads in.</summary>
-	public static readonly string Uploads = Directory.CreateTempSubdirectory("uploads").FullName;
+	public static readonly string Uploads = NewFolder();
 
 	public string PhotoFolder => Path.Combine(Dir, Platform == "Android" ? "sdcard/DCIM" : "C:/DressFreedaScreenShots");
 
