@@ -20,11 +20,11 @@ namespace UnityEngine
 	public class AudioSource : Component
 	{
 		public float volume = 1f;
-		public AudioClip clip;
 
 		public void PlayOneShot(AudioClip clip) { PlayOneShot(clip, 1f); }
 		public void PlayOneShot(AudioClip clip, float volumeScale) { Engine.Events.Add("sound " + (clip == null ? "" : clip.name)); }
-		public void Play() { Engine.Events.Add("sound " + (clip == null ? name : clip.name)); }
+		/// <summary>The scene's own clip of this source: named after its object.</summary>
+		public void Play() { Engine.Events.Add("sound " + name); }
 		public void Pause() { }
 	}
 
@@ -121,12 +121,7 @@ namespace UnityEngine
 
 	public class Sprite : Object
 	{
-		public Texture2D texture { get; private set; }
-
-		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
-		{
-			return new Sprite { texture = texture, name = texture.name };
-		}
+		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) { return new Sprite { name = texture.name }; }
 	}
 
 	public class WWWForm
