@@ -108,6 +108,19 @@ public class DressingTests
 	}
 
 	[Fact]
+	public void BaseBootsDraggedOnTakeOffTheShoesAndKeepTrousersAsWorn()
+	{
+		var shows = Play.Shows(new Play().Run(0, Play.Room("SpawnBaseBoots", "mouse BaseBoots_1 down", "wait 0.05", "SpawnSportSneakers",
+			"mouse BaseBoots_1_un drag 0 0", "mouse BaseBoots_1_un up 0 0", "wait 0.05", "show", "SpawnSportPants", "mouse BaseBoots_1 down", "wait 0.05",
+			"mouse BaseBoots_1_un drag 0 0", "mouse BaseBoots_1_un up 0 0", "wait 0.05", "show")));
+		Assert.Contains("object BaseBoots_1 tag=wearedtag", shows[0]);
+		Assert.DoesNotContain("object SportSneakers_1 ", shows[0]);
+		Assert.DoesNotContain("object SportPants_1 ", shows[0]);
+		// Брюки надевают заново, поверх ботинок.
+		Assert.True(shows[1].IndexOf("object BaseBoots_1 ") < shows[1].IndexOf("object SportPants_1 "));
+	}
+
+	[Fact]
 	public void HolidayShoesCountForTheBeach()
 	{
 		var shows = Play.Shows(new Play().Seasons(2).Pref("Read", "1").Run(0, Play.Steps("click 440 270", "wait 2.5",

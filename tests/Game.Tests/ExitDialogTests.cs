@@ -39,6 +39,14 @@ public class ExitDialogTests
 		Assert.DoesNotContain("Rate=", play.Prefs);
 	}
 
+	[Fact]
+	public void OnlineAlreadyRatedYesQuits()
+	{
+		var output = new Play { Online = true }.Pref("Rate", "1").Run(2, "press Final MenuShow", "press Final ExitGame", "press RateUs ClickYes");
+		Assert.EndsWith("quit\n", output);
+		Assert.DoesNotContain("url ", output);
+	}
+
 	[Theory]
 	[InlineData("Rus", "А хочешь увидеть себя на месте Фридьы? Нажимай кнопку!", "Заказать собственную игру")]
 	[InlineData("Ukr", "А хочеш побачити себе на місці Фріди? Тисни кнопку!", "Замовити власну гру")]

@@ -25,12 +25,11 @@ public class MediaTests
 	{
 		var shows = Play.Shows(new Play().Run(0, "wait 0.1", "show", "level 0", "wait 0.1", "show", "level 2", "press Final MakeScreenshot",
 			"wait 0.3", "show", "wait 0.4", "show", "wait 1", "show"));
-		Assert.Contains("volume=0", Play.Object(shows[0], "Music"));
+		Assert.DoesNotContain("volume=", Play.Object(shows[0], "Music"));
 		Assert.Contains("sound Music", shows[0]);
 		Assert.Contains("log One Music Destroyed", shows[1]);
 		Assert.Single(shows[1].Split('\n'), l => l.StartsWith("object Music "));
-		// Снимок возвращает музыке громкость; смена сцены идёт через затемнение.
-		Assert.DoesNotContain("volume=", Play.Object(shows[2], "Music"));
+		// Смена сцены идёт через затемнение.
 		Assert.StartsWith("level 2", shows[2]);
 		Assert.Contains("object AutoFade ", shows[2]);
 		Assert.Matches("gui \"white\" DrawTexture alpha=0.[56]", shows[2]);

@@ -44,6 +44,16 @@ public class OlderScriptsTests
 	}
 
 	[Fact]
+	public void NoDraggingBehindTheAuthorsScreen()
+	{
+		var shows = Play.Shows(new Play().Run(1, "add OldRoom SpawnItems", "wait 0.1", "click 830 100", "click 1200 650", "wait 0.5",
+			"mouse Cap_1 down", "wait 0.05", "show", "click 1200 650", "wait 1", "mouse Cap_1 down", "wait 0.05", "show"));
+		Assert.Contains("object Cap_1 tag=wearedtag", shows[0]);
+		Assert.DoesNotContain("object Cap_1_un ", shows[0]);
+		Assert.Contains("object Cap_1_un tag=unwearedtag", shows[1]);
+	}
+
+	[Fact]
 	public void ExampleButtonsSpawnTheClothesToDragOntoTheDoll()
 	{
 		var shows = Play.Shows(new Play().Run(2, "add Cap Dragging", "add Bodik Dragging", "add Ex Example", "wait 0.1", "show",

@@ -74,6 +74,14 @@ public class RoomMenuTests
 	}
 
 	[Fact]
+	public void ReloadOnWindowsBeforeTheFirstPhotoStartsWinter()
+	{
+		var shows = Play.Shows(new Play { Platform = "WindowsPlayer" }.Pref("Read", "1").Run(0, Play.Room("RenevScene", "wait 2", "show", "level 1", "wait 0.1", "show")));
+		Assert.StartsWith("level 0", shows[0]);
+		Assert.Contains("text CloudText \"HI! MY NAME IS FREEDA.", shows[1]);
+	}
+
+	[Fact]
 	public void CloseAsksAndGalleryLeaves()
 	{
 		var shows = Play.Shows(new Play().Seasons(1).Run(0, Play.Room("show", "CloseGame", "show", "GoToGallery", "wait 1", "show")));

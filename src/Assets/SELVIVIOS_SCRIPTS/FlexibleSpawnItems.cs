@@ -489,6 +489,7 @@ public partial class FlexibleSpawnItems : MonoBehaviour {
         if (Application.platform == RuntimePlatform.WindowsPlayer || Application.platform == RuntimePlatform.WindowsEditor)
         {
             // ============ ЗАГРУЗКА СКРИНШОТОВ ============ //
+            System.IO.Directory.CreateDirectory("C:/DressFreedaScreenShots");
             WinterScreenshots = Directory.GetFiles(@"C:/DressFreedaScreenShots/", "*Screenshot*Winter.jpg");
             AutumnScreenshots = Directory.GetFiles(@"C:/DressFreedaScreenShots/", "*Screenshot*Autumn.jpg");
             BeachScreenshots = Directory.GetFiles(@"C:/DressFreedaScreenShots/", "*Screenshot*Beach.jpg");

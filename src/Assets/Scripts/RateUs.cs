@@ -133,6 +133,11 @@ public class RateUs : MonoBehaviour {
 				{
 					SecondExitScreen = true ;
 				}
+				else
+				{
+					PlayerPrefs.Save ();
+					Application.Quit ();
+				}
 				
 			}
 			

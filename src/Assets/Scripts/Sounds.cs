@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Sounds : MonoBehaviour {
 	
-	public static float soundlevel ;
+	public static float soundlevel = 1f;
 	
 	public static AudioClip Click ;
 	

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 public class DragPrefabsByImya : MonoBehaviour {
 
 	public static bool weared;
-	public static bool GUIDrag;
+	public static bool GUIDrag = true;
 	public Vector2 point;
 	public Vector2 current;
 	public static Vector2 wearedspawn;
@@ -282,7 +282,7 @@ public class DragPrefabsByImya : MonoBehaviour {
 
 	void OnMouseDrag() 
 	{
-		if (gameObject && !FlexibleSpawnItems.ifFinal) 
+		if (gameObject && !FlexibleSpawnItems.ifFinal && GUIDrag) 
 		{
 			dragged = true;
 		}
@@ -290,7 +290,7 @@ public class DragPrefabsByImya : MonoBehaviour {
 
 	void OnMouseDown() 
 	{
-		if (!unCheck && !FlexibleSpawnItems.ifFinal) 
+		if (!unCheck && !FlexibleSpawnItems.ifFinal && GUIDrag) 
 		{
 			GameObject newLoads = Instantiate (Resources.Load ("Prefabes/" + oldimya), unwearedspawn, Quaternion.identity) as GameObject;
 			newLoads.name = objimya;
@@ -301,7 +301,7 @@ public class DragPrefabsByImya : MonoBehaviour {
 
 	void OnMouseUp()
 	{
-		if (!FlexibleSpawnItems.ifFinal) 
+		if (!FlexibleSpawnItems.ifFinal && GUIDrag) 
 		{
 			dragged = false;
 			current = gameObject.transform.position;
@@ -769,10 +769,15 @@ public class DragPrefabsByImya : MonoBehaviour {
 					Destroy (GameObject.Find ("RainBootsBrown_1"));
 					Destroy (GameObject.Find ("RainBootsRed_1"));
 					Destroy (GameObject.Find ("HolidayShoes_1"));
-					Destroy (GameObject.Find ("SportPants_1"));
+					Destroy (GameObject.Find ("SportSneakers_1"));
+					Destroy (GameObject.Find ("SchoolShoes_1"));
 					Destroy (GameObject.Find ("JapShoes_1"));
 					Destroy (GameObject.Find ("IndiaShoes_1"));
-					GameObject NewPrefab = Instantiate (Resources.Load ("Prefabes/SportPantsPrefab")) as GameObject; NewPrefab.name = "SportPants_1";
+					if (GameObject.Find ("SportPants_1")) 
+					{
+						Destroy (GameObject.Find ("SportPants_1"));
+						GameObject NewPrefab = Instantiate (Resources.Load ("Prefabes/SportPantsPrefab")) as GameObject; NewPrefab.name = "SportPants_1";
+					}
 				}
 				if (name == "RainBootsBrown_1_un") 
 				{
