@@ -73,6 +73,9 @@ static class Program
 			case "click":
 				Engine.Tap(Number(w[1]), Number(w[2]));
 				break;
+			case "scroll":
+				Engine.Scroll(Number(w[1]), Number(w[2]), Number(w[3]), Number(w[4]));
+				break;
 			case "mouse":
 				Engine.Mouse(w[1], w[2], w.Length > 4 ? new Vector2(Number(w[3]), Number(w[4])) : (Vector2?)null);
 				break;

@@ -31,6 +31,7 @@ namespace UnityEngine
 		static bool inFrame;
 		static int frame, pendingLevel = -1;
 		internal static Vector2? tap;
+		internal static (Vector2 at, Vector2 by)? scroll;
 
 		class Routine
 		{
@@ -316,6 +317,7 @@ namespace UnityEngine
 			gui = guiDrawing;
 			guiDrawing = null;
 			tap = null;
+			scroll = null;
 			Input.down = Input.up = false;
 			Step(true);
 			foreach (var obj in doomed.ToArray())
@@ -343,6 +345,12 @@ namespace UnityEngine
 		public static void Tap(float x, float y)
 		{
 			Frame(() => tap = new Vector2(x, y));
+		}
+
+		/// <summary>A drag of the scroll bars of the scroll view at screen point X,Y by DX,DY, seen by the next OnGUI.</summary>
+		public static void Scroll(float x, float y, float dx, float dy)
+		{
+			Frame(() => scroll = (new Vector2(x, y), new Vector2(dx, dy)));
 		}
 
 		/// <summary>Mouse down, drag or up on object NAME, the cursor at world point X,Y (else where it was).</summary>

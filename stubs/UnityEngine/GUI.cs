@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's immediate-mode GUI: a Button answers the host's pending tap
-// (scroll views offset and clip it); what each control shows is kept for the host's `show`.
+// (scroll views offset and clip it, and the host's scroll moves one); what each control shows is kept for the host's `show`.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -60,6 +60,13 @@ namespace UnityEngine
 		{
 			scrolls.Push((origin, clip));
 			clip = new Rect(origin.x + position.x, origin.y + position.y, position.width, position.height);
+			if (Engine.scroll != null && clip.Value.Contains(Engine.scroll.Value.at))
+			{
+				var by = Engine.scroll.Value.by;
+				scrollPosition = new Vector2(System.Math.Clamp(scrollPosition.x + by.x, 0, System.Math.Max(0, viewRect.width - position.width)),
+					System.Math.Clamp(scrollPosition.y + by.y, 0, System.Math.Max(0, viewRect.height - position.height)));
+				Engine.scroll = null;
+			}
 			origin = new Vector2(origin.x + position.x - scrollPosition.x, origin.y + position.y - scrollPosition.y);
 			return scrollPosition;
 		}

@@ -22,6 +22,15 @@ public class OlderScriptsTests
 	}
 
 	[Fact]
+	public void ScrolledOldRoomShoesReachTheRainBoots()
+	{
+		// Обувь (795,405): содержимое 570 при рамке 323 - прокрутка не дальше 247, сапоги (497) тогда на 1045.
+		var show = Play.Shows(new Play().Run(1, "add OldRoom SpawnItems", "wait 0.1", "scroll 900 440 300 0", "wait 0.05",
+			"click 1100 440", "wait 0.05", "show"))[0];
+		Assert.Contains("object RainBootsBrown_1 tag=wearedtag", show);
+	}
+
+	[Fact]
 	public void OldRoomAuthorsScreen()
 	{
 		// Автор идеи, художник и программист: нажатие увеличивает, второе (по увеличенной) возвращает.
