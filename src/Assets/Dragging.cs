@@ -86,7 +86,7 @@ public class Dragging : MonoBehaviour
 			doubleClickStart = Time.time;
 		}
 
-		if (point.x>-1 && point.x <1) {
+		if (point.x>=-1 && point.x <2) {
 			audio.PlayOneShot(Zip);}
 		else {audio.PlayOneShot(Take);}
 	}

@@ -22,7 +22,7 @@ public class FlexibleGallery : MonoBehaviour {
 	int howmuch;
 	int n;
 	
-	string[] Array_pictures;
+	string[] Array_pictures = new string[0];
 	string[] Name;
 	
 	public string url;
@@ -99,6 +99,7 @@ public class FlexibleGallery : MonoBehaviour {
 	}
 	
 	IEnumerator Begin () {
+		if (howmuch == 0) yield break;//Снимков нет - показывать нечего
 		
 		if(Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.WindowsPlayer) {
 			url="file:///C:/DressFreedaScreenShots/"+Name[n]+".jpg";

@@ -37,6 +37,7 @@ namespace UnityEngine
 		{
 			public MonoBehaviour owner;
 			public IEnumerator it;
+			public string method;
 			public int frame;
 			public float until;
 		}
@@ -255,12 +256,18 @@ namespace UnityEngine
 				}
 		}
 
-		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator it)
+		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator it, string method = null)
 		{
-			var r = new Routine { owner = owner, it = it };
+			var r = new Routine { owner = owner, it = it, method = method };
 			if (it != null && Advance(r))
 				routines.Add(r);
 			return new Coroutine();
+		}
+
+		/// <summary>Stops the owner's coroutines started by that method name.</summary>
+		internal static void StopCoroutine(MonoBehaviour owner, string method)
+		{
+			routines.RemoveAll(r => r.owner == owner && r.method == method);
 		}
 
 		static bool Advance(Routine r)

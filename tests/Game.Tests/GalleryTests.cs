@@ -52,6 +52,20 @@ public class GalleryTests
 		Assert.StartsWith("level 0", free[0]);
 	}
 
+	// Без снимков и на платформе не Windows и не Android (8) галерея открывается пустой.
+	[Fact]
+	public void NoPhotosOpenAnEmptyGallery()
+	{
+		var empty = new Play().Run(9, "wait 0.1", "show", "press Gallery SwitchNextScreenshot", "press Gallery SwitchPrevScreenshot", "wait 0.1", "show");
+		var other = new Play { Platform = "8" }.Run(9, "wait 0.1", "show");
+		foreach (var show in Play.Shows(empty).Concat(Play.Shows(other)))
+		{
+			Assert.DoesNotContain("Exception", show);
+			Assert.Equal("\"0\"", Play.Text(show, "AllNum"));
+			Assert.Contains("active=False", Play.Object(show, "RateUsBackground"));
+		}
+	}
+
 	[Fact]
 	public void ClearAsksFirst()
 	{

@@ -85,6 +85,8 @@ public class OlderScriptsTests
 		var shows = Play.Shows(new Play().Run(2, "add Cap_1_un PrefabsDragging unwearedtag", "add Boots_1_un PrefabsDragging unwearedtag",
 			"add WinterHat_1 AudioSource wearedtag", "wait 0.1", "mouse Cap_1_un drag 0.5 0", "mouse Cap_1_un up 0.5 0",
 			"mouse Boots_1_un drag 3 0", "mouse Boots_1_un up 3 0", "wait 0.1", "show",
+			"add Belt_1_un PrefabsDragging unwearedtag", "wait 0.1", "mouse Belt_1_un drag -8.5 1", "wait 0.05", "show",
+			"mouse Belt_1_un up -8.5 1", "wait 0.05", "show",
 			"add Cam RaysDragging", "add Ball Collider2D", "mouse Ball down 0 0", "mouse Ball drag 0.4 0.3", "mouse Ball drag 0.8 0.6", "show",
 			"mouse Ball up 0.8 0.6", "mouse Ball drag 1.2 0.9", "show"));
 		Assert.Contains("object Cap_1 tag=wearedtag active=True", shows[0]);
@@ -93,7 +95,10 @@ public class OlderScriptsTests
 		Assert.DoesNotContain("Boots_1", shows[0]);
 		Assert.Contains("sound Zip", shows[0]);
 		Assert.Contains("sound Take", shows[0]);
-		Assert.Contains("pos=0.8,0.6", Play.Object(shows[1], "Ball"));
-		Assert.Contains("pos=0.8,0.6", Play.Object(shows[2], "Ball"));
+		// Вещь идёт за мышкой, а брошенная мимо куклы возвращается на место появления.
+		Assert.Contains("pos=-8.5,1", Play.Object(shows[1], "Belt_1_un"));
+		Assert.Matches(@"pos=-[2-7][.\d]*,-?[01][.\d]*$", Play.Object(shows[2], "Belt_1_un"));
+		Assert.Contains("pos=0.8,0.6", Play.Object(shows[3], "Ball"));
+		Assert.Contains("pos=0.8,0.6", Play.Object(shows[4], "Ball"));
 	}
 }

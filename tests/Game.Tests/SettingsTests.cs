@@ -89,6 +89,9 @@ public class SettingsTests
 			PlayerPrefs.SetString("YourName", "Юля");
 			setter.SendMessage("FixedUpdate");
 			Assert.Equal(("Юлю", "Юлє"), (MyVars.PremiumNameWHOM, MyVars.PremiumNameWHOMukr));
+			PlayerPrefs.SetString("YourName", "");
+			setter.SendMessage("FixedUpdate");
+			Assert.Equal("", MyVars.PremiumNameWHOM);
 
 			MyVars.isBoy = true;
 			foreach (var (name, whom, whomUkr) in new[] { ("Пётр", "Петра", "Петре"), ("Павел", "Павла", "Павле"), ("Игорь", "Игоря", "Игоре"),

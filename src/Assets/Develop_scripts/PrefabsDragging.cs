@@ -395,12 +395,14 @@ public class PrefabsDragging : MonoBehaviour {
 				current.y = yNol ;
 				weared = true ;
 			}
+		
+			else 
+			{
+				current = unwearedspawn ;
+				weared = false ;
+			}
 		}
 		
-		else 
-		{
-			current = unwearedspawn ;
-			weared = false ;
-		}
+		else current = point ;
 	}
 }

@@ -148,7 +148,7 @@ public class MyVars : MonoBehaviour
         // Переносим на случай создания нового объекта Setter в другой сцене.
         if (MoreSetters.Length == 2)
         {
-            Destroy(MoreSetters[1]);
+            Destroy(gameObject);
         }
 
         DontDestroyOnLoad(settings);
@@ -346,12 +346,12 @@ public class MyVars : MonoBehaviour
                 {
                     if (!isBoy) // не мальчик
                     {
-                        if (GetName.LastIndexOf("а") == GetName.Length - 1)
+                        if (GetName.EndsWith("а"))
                         {
                             PremiumNameWHOM = GetName.Remove(GetName.Length - 1) + "у";
                             PremiumNameWHOMukr = GetName.Remove(GetName.Length - 1) + "о";
                         }
-                        else if (GetName.LastIndexOf("я") == GetName.Length - 1)
+                        else if (GetName.EndsWith("я"))
                         {
                             PremiumNameWHOM = GetName.Remove(GetName.Length - 1) + "ю";
                             PremiumNameWHOMukr = GetName.Remove(GetName.Length - 1) + "є";
@@ -359,6 +359,7 @@ public class MyVars : MonoBehaviour
                         else
                         {
                             PremiumNameWHOM = PremiumName;
+                            PremiumNameWHOMukr = PremiumName;
                         }
                     }
                     else if (isBoy) // мальчик
@@ -373,22 +374,22 @@ public class MyVars : MonoBehaviour
                             PremiumNameWHOM = "Павла";
                             PremiumNameWHOMukr = "Павле";
                         }
-                        else if (GetName.LastIndexOf("ь") == GetName.Length - 1)
+                        else if (GetName.EndsWith("ь"))
                         {
                             PremiumNameWHOM = GetName.Remove(GetName.Length - 1) + "я";
                             PremiumNameWHOMukr = GetName.Remove(GetName.Length - 1) + "е";
                         }
-                        else if (GetName.LastIndexOf("й") == GetName.Length - 1)
+                        else if (GetName.EndsWith("й"))
                         {
                             PremiumNameWHOM = GetName.Remove(GetName.Length - 1) + "я";
                             PremiumNameWHOMukr = GetName.Remove(GetName.Length - 1) + "ю";
                         }
-                        else if (GetName.LastIndexOf("а") == GetName.Length - 1)
+                        else if (GetName.EndsWith("а"))
                         {
                             PremiumNameWHOM = GetName.Remove(GetName.Length - 1) + "у";
                             PremiumNameWHOMukr = GetName.Remove(GetName.Length - 1) + "о";
                         }
-                        else if (GetName.LastIndexOf("я") == GetName.Length - 1)
+                        else if (GetName.EndsWith("я"))
                         {
                             PremiumNameWHOM = GetName.Remove(GetName.Length - 1) + "ю";
                             PremiumNameWHOMukr = GetName.Remove(GetName.Length - 1) + "є";

@@ -152,8 +152,8 @@ public class RateUs : MonoBehaviour {
 		{
 			PlayerPrefs.SetString ("Rate","1");
 			PlayerPrefs.Save ();
-			Application.Quit ();
 			Application.OpenURL("https://play.google.com/store/apps/details?id=YOUR_APP_ID");
+			Application.Quit ();
 		}
 		
 

@@ -972,6 +972,7 @@ public class SpawnItems : MonoBehaviour {
 				leaveQuestionSelbera = false;
 
 				audio.PlayOneShot(Tin, 0.05f);
+				StopCoroutine ("In");
 				StartCoroutine ("Out");
 			}
 			

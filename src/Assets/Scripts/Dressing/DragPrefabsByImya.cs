@@ -1006,7 +1006,7 @@ public class DragPrefabsByImya : MonoBehaviour {
 					Destroy(GameObject.Find("IndiaSkirt_1"));
 				}
 			} 
-			if ((current.x < -9f) || (current.x > 2f)) 
+			else if ((current.x < -9f) || (current.x > 2f)) 
 			{
 				Destroy (gameObject);
 			} 
