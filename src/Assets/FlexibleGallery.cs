@@ -71,6 +71,7 @@ public class FlexibleGallery : MonoBehaviour {
 			Destroy(doll);//Уничтожить одежду на кукле, если она есть.
 		
 		if(Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.WindowsPlayer) {
+			Directory.CreateDirectory("C:/DressFreedaScreenShots");//До первого снимка папки ещё нет
 			Array_pictures = Directory.GetFiles("C:/DressFreedaScreenShots/","*Screenshot*.jpg");
 		} 
 		if (Application.platform == RuntimePlatform.Android){

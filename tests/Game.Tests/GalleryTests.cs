@@ -52,13 +52,14 @@ public class GalleryTests
 		Assert.StartsWith("level 0", free[0]);
 	}
 
-	// Без снимков и на платформе не Windows и не Android (8) галерея открывается пустой.
+	// Без снимков (и на Windows до первого снимка) и на платформе не Windows и не Android (8) галерея открывается пустой.
 	[Fact]
 	public void NoPhotosOpenAnEmptyGallery()
 	{
 		var empty = new Play().Run(9, "wait 0.1", "show", "press Gallery SwitchNextScreenshot", "press Gallery SwitchPrevScreenshot", "wait 0.1", "show");
+		var windows = new Play { Platform = "WindowsPlayer" }.Run(9, "wait 0.1", "show");
 		var other = new Play { Platform = "8" }.Run(9, "wait 0.1", "show");
-		foreach (var show in Play.Shows(empty).Concat(Play.Shows(other)))
+		foreach (var show in Play.Shows(empty).Concat(Play.Shows(windows)).Concat(Play.Shows(other)))
 		{
 			Assert.DoesNotContain("Exception", show);
 			Assert.Equal("\"0\"", Play.Text(show, "AllNum"));
