@@ -120,7 +120,7 @@ public class SpawnItems : MonoBehaviour {
 			GUI.Box (new Rect (Screen.width - 492, 60, 337, 481), string.Empty);
 
 			scrollViewVectorCap = GUI.BeginScrollView(new Rect(Screen.width - 485, 65, 323, 75), scrollViewVectorCap, new Rect(0, 0, 568, 70));
-				if (GUI.Button (new Rect (0, 0, 70, 70), (Texture) capy1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (0, 0, 70, 70), capy1) && DisableGUI == false) {
 					if (GameObject.Find ("Cap_1_un") == null && GameObject.Find ("Cap_1") == null) {
 						GameObject Cap = Instantiate (Resources.Load ("Prefabes/CapPrefab")) as GameObject;
 						Cap.name = "Cap_1";
@@ -136,7 +136,7 @@ public class SpawnItems : MonoBehaviour {
 					}
 				}
 
-				if (GUI.Button (new Rect (71, 0, 70, 70), (Texture)winterhat1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (71, 0, 70, 70), winterhat1) && DisableGUI == false) {
 					if (GameObject.Find ("WinterHat_1_un") == null && GameObject.Find ("WinterHat_1") == null) {
 						GameObject Winter = Instantiate (Resources.Load ("Prefabes/WinterHatPrefab")) as GameObject;
 						Winter.name = "WinterHat_1";
@@ -153,7 +153,7 @@ public class SpawnItems : MonoBehaviour {
 
 				}
 
-				if (GUI.Button (new Rect (142, 0, 70, 70), (Texture)sun1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (142, 0, 70, 70), sun1) && DisableGUI == false) {
 					if (GameObject.Find ("Sunglasses_1_un") == null && GameObject.Find ("Sunglasses_1") == null) {
 						GameObject Sunglasses = Instantiate (Resources.Load ("Prefabes/SunglassesPrefab")) as GameObject;
 						Sunglasses.name = "Sunglasses_1";
@@ -168,7 +168,7 @@ public class SpawnItems : MonoBehaviour {
 					}
 				}
 
-				if (GUI.Button (new Rect (213, 0, 70, 70), (Texture)diadem1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (213, 0, 70, 70), diadem1) && DisableGUI == false) {
 					if (GameObject.Find ("BaseDiadem_1_un") == null && GameObject.Find ("BaseDiadem_1") == null) {
 						GameObject BaseDiadem = Instantiate (Resources.Load ("Prefabes/BaseDiademPrefab")) as GameObject;
 						BaseDiadem.name = "BaseDiadem_1";
@@ -195,7 +195,7 @@ public class SpawnItems : MonoBehaviour {
 					}
 				}
 
-				if (GUI.Button (new Rect (284, 0, 70, 70), (Texture)hairdress1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (284, 0, 70, 70), hairdress1) && DisableGUI == false) {
 					if (GameObject.Find ("HolidayHairdress_1_un") == null && GameObject.Find ("HolidayHairdress_1") == null) {
 						GameObject Hairdress = Instantiate (Resources.Load ("Prefabes/HolidayHairdressPrefab")) as GameObject;
 						Hairdress.name = "HolidayHairdress_1";
@@ -246,7 +246,7 @@ public class SpawnItems : MonoBehaviour {
 					}
 				}
 
-					if (GUI.Button (new Rect (355, 0, 70, 70), (Texture)beachglass1) && DisableGUI == false) {
+					if (GUI.Button (new Rect (355, 0, 70, 70), beachglass1) && DisableGUI == false) {
 						if (GameObject.Find ("BeachGlasses_1_un") == null && GameObject.Find ("BeachGlasses_1") == null) {
 							GameObject BeachGlasses = Instantiate (Resources.Load ("Prefabes/BeachGlassesPrefab")) as GameObject;
 							BeachGlasses.name = "BeachGlasses_1";
@@ -261,7 +261,7 @@ public class SpawnItems : MonoBehaviour {
 						}
 					}
 
-					if (GUI.Button (new Rect (426, 0, 70, 70), (Texture)baseglass1) && DisableGUI == false) {
+					if (GUI.Button (new Rect (426, 0, 70, 70), baseglass1) && DisableGUI == false) {
 						if (GameObject.Find ("BaseGlass_1_un") == null && GameObject.Find ("BaseGlass_1") == null) {
 							GameObject BaseGlass = Instantiate (Resources.Load ("Prefabes/BaseGlassPrefab")) as GameObject;
 							BaseGlass.name = "BaseGlass_1";
@@ -283,7 +283,7 @@ public class SpawnItems : MonoBehaviour {
 						}
 					}
 
-					if (GUI.Button (new Rect (497, 0, 70, 70), (Texture)holidaymask1) && DisableGUI == false) {
+					if (GUI.Button (new Rect (497, 0, 70, 70), holidaymask1) && DisableGUI == false) {
 						if (GameObject.Find ("HolidayMask_1_un") == null && GameObject.Find ("HolidayMask_1") == null) {
 							GameObject HolidayMask = Instantiate (Resources.Load ("Prefabes/HolidayMaskPrefab")) as GameObject;
 							HolidayMask.name = "HolidayMask_1";
@@ -307,7 +307,7 @@ public class SpawnItems : MonoBehaviour {
 			GUI.EndScrollView ();
 
 			scrollViewVectorTop = GUI.BeginScrollView(new Rect(Screen.width - 485, 150, 323, 75), scrollViewVectorTop, new Rect(0, 0, 570, 70));
-				if (GUI.Button (new Rect (0, 0, 70, 70), (Texture) dress1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (0, 0, 70, 70), dress1) && DisableGUI == false) {
 					if (GameObject.Find ("Bodik_1_un") == null && GameObject.Find ("Bodik_1") == null) {
 						GameObject Bodik = Instantiate (Resources.Load ("Prefabes/BodikPrefab")) as GameObject;
                         Bodik.name = "Bodik_1";
@@ -330,7 +330,7 @@ public class SpawnItems : MonoBehaviour {
 
                 }
 
-				if (GUI.Button (new Rect (71, 0, 70, 70), (Texture)sweater1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (71, 0, 70, 70), sweater1) && DisableGUI == false) {
 					if (GameObject.Find ("Sweater_1_un") == null && GameObject.Find ("Sweater_1") == null) {
 						GameObject Sweater = Instantiate (Resources.Load ("Prefabes/SweaterPrefab")) as GameObject;
 						Sweater.name = "Sweater_1";
@@ -365,7 +365,7 @@ public class SpawnItems : MonoBehaviour {
 					}
 				}
 
-				if (GUI.Button (new Rect (142, 0, 70, 70), (Texture)jacket1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (142, 0, 70, 70), jacket1) && DisableGUI == false) {
 					if (GameObject.Find ("Jacket_1_un") == null && GameObject.Find ("Jacket_1") == null) {
 						GameObject Jacket = Instantiate (Resources.Load ("Prefabes/JacketPrefab")) as GameObject;
 						Jacket.name = "Jacket_1";
@@ -383,7 +383,7 @@ public class SpawnItems : MonoBehaviour {
 					}
 				}
 
-				if (GUI.Button (new Rect (213, 0, 70, 70), (Texture)basedress1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (213, 0, 70, 70), basedress1) && DisableGUI == false) {
 					if (GameObject.Find ("BaseDress_1_un") == null && GameObject.Find ("BaseDress_1") == null) {
 						GameObject BaseDress = Instantiate (Resources.Load ("Prefabes/BaseDressPrefab")) as GameObject;
 						BaseDress.name = "BaseDress_1";
@@ -406,7 +406,7 @@ public class SpawnItems : MonoBehaviour {
 					}
 				}
 
-				if (GUI.Button (new Rect (284, 0, 70, 70), (Texture)autumnsweater1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (284, 0, 70, 70), autumnsweater1) && DisableGUI == false) {
 					if (GameObject.Find ("SweaterAutumn_1_un") == null && GameObject.Find ("SweaterAutumn_1") == null) {
 						GameObject SweaterAutumn = Instantiate (Resources.Load ("Prefabes/SweaterAutumnPrefab")) as GameObject;
 						SweaterAutumn.name = "SweaterAutumn_1";
@@ -442,7 +442,7 @@ public class SpawnItems : MonoBehaviour {
 					}
 				}
 
-				if (GUI.Button (new Rect (355, 0, 70, 70), (Texture)brownraincoat1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (355, 0, 70, 70), brownraincoat1) && DisableGUI == false) {
 					if (GameObject.Find ("RaincoatBrown_1_un") == null && GameObject.Find ("RaincoatBrown_1") == null) {
 						GameObject RBrown = Instantiate (Resources.Load ("Prefabes/RaincoatBrownPrefab")) as GameObject;
 						RBrown.name = "RaincoatBrown_1";
@@ -460,7 +460,7 @@ public class SpawnItems : MonoBehaviour {
 					}
 				}
 
-				if (GUI.Button (new Rect (426, 0, 70, 70), (Texture)redraincoat1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (426, 0, 70, 70), redraincoat1) && DisableGUI == false) {
 					if (GameObject.Find ("RaincoatRed_1_un") == null && GameObject.Find ("RaincoatRed_1") == null) {
 						GameObject RRed = Instantiate (Resources.Load ("Prefabes/RaincoatRedPrefab")) as GameObject;
 						RRed.name = "RaincoatRed_1";
@@ -478,7 +478,7 @@ public class SpawnItems : MonoBehaviour {
 					}
 				}
 
-				if (GUI.Button (new Rect (497, 0, 70, 70), (Texture)holidaytop1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (497, 0, 70, 70), holidaytop1) && DisableGUI == false) {
 					if (GameObject.Find ("HolidayTop_1_un") == null && GameObject.Find ("HolidayTop_1") == null) {
 						GameObject HolidayTop = Instantiate (Resources.Load ("Prefabes/HolidayTopPrefab")) as GameObject;
 						HolidayTop.name = "HolidayTop_1";
@@ -515,7 +515,7 @@ public class SpawnItems : MonoBehaviour {
 			GUI.EndScrollView ();
 
 			scrollViewVectorMittens = GUI.BeginScrollView(new Rect(Screen.width - 485, 235, 323, 75), scrollViewVectorMittens, new Rect(0, 0, 356, 70));
-				if (GUI.Button (new Rect (0, 0, 70, 70), (Texture)mittens1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (0, 0, 70, 70), mittens1) && DisableGUI == false) {
 					if (GameObject.Find ("Mittens_1_un") == null && GameObject.Find ("Mittens_1") == null) {
 						GameObject Hand = Instantiate (Resources.Load ("Prefabes/MittensPrefab")) as GameObject;
                         Hand.name = "Mittens_1";
@@ -530,7 +530,7 @@ public class SpawnItems : MonoBehaviour {
 
                 }
 
-				if (GUI.Button (new Rect (71, 0, 70, 70), (Texture)basemittens1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (71, 0, 70, 70), basemittens1) && DisableGUI == false) {
 					if (GameObject.Find ("BaseMittens_1_un") == null && GameObject.Find ("BaseMittens_1") == null) {
 						GameObject Hand = Instantiate (Resources.Load ("Prefabes/BaseMittensPrefab")) as GameObject;
                         Hand.name = "BaseMittens_1";
@@ -545,7 +545,7 @@ public class SpawnItems : MonoBehaviour {
 
                 }
 
-				if (GUI.Button (new Rect (142, 0, 70, 70), (Texture)holidaymittens1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (142, 0, 70, 70), holidaymittens1) && DisableGUI == false) {
 					if (GameObject.Find ("HolidayMittens_1_un") == null && GameObject.Find ("HolidayMittens_1") == null) {
 						GameObject Hand = Instantiate (Resources.Load ("Prefabes/HolidayMittensPrefab")) as GameObject;
                         Hand.name = "HolidayMittens_1";
@@ -559,7 +559,7 @@ public class SpawnItems : MonoBehaviour {
                     }
 				}
 
-				if (GUI.Button (new Rect (213, 0, 70, 70), (Texture)belt1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (213, 0, 70, 70), belt1) && DisableGUI == false) {
 					if (GameObject.Find ("Belt_1_un") == null && GameObject.Find ("Belt_1") == null) {
 						GameObject Belt = Instantiate (Resources.Load ("Prefabes/BeltPrefab")) as GameObject;
 						Belt.name = "Belt_1";
@@ -571,7 +571,7 @@ public class SpawnItems : MonoBehaviour {
 					}
 				}
 
-				if (GUI.Button (new Rect (284, 0, 70, 70), (Texture)holidaybolero1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (284, 0, 70, 70), holidaybolero1) && DisableGUI == false) {
 					if (GameObject.Find ("HolidayBolero_1_un") == null && GameObject.Find ("HolidayBolero_1") == null) {
 						GameObject HolidayBolero = Instantiate (Resources.Load ("Prefabes/HolidayBoleroPrefab")) as GameObject;
 						HolidayBolero.name = "HolidayBolero_1";
@@ -593,7 +593,7 @@ public class SpawnItems : MonoBehaviour {
 			
 			scrollViewVectorBottom = GUI.BeginScrollView(new Rect(Screen.width - 485, 320, 323, 75), scrollViewVectorBottom, new Rect(0, 0, 300, 70));
 
-				if (GUI.Button (new Rect (0, 0, 70, 70), (Texture)par1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (0, 0, 70, 70), par1) && DisableGUI == false) {
 					if (GameObject.Find ("Pareo_1_un") == null && GameObject.Find ("Pareo_1") == null) {
 						GameObject Pareo = Instantiate (Resources.Load ("Prefabes/PareoPrefab")) as GameObject;
 						Pareo.name = "Pareo_1";
@@ -613,7 +613,7 @@ public class SpawnItems : MonoBehaviour {
 					}
 				}
 
-				if (GUI.Button (new Rect (71, 0, 70, 70), (Texture)pants1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (71, 0, 70, 70), pants1) && DisableGUI == false) {
 					if (GameObject.Find ("Pants_1_un") == null && GameObject.Find ("Pants_1") == null) {
 						GameObject Pants = Instantiate (Resources.Load ("Prefabes/PantsPrefab")) as GameObject;
 						Pants.name = "Pants_1";
@@ -630,7 +630,7 @@ public class SpawnItems : MonoBehaviour {
 
                 }
 
-				if (GUI.Button (new Rect (142, 0, 70, 70), (Texture)jeans1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (142, 0, 70, 70), jeans1) && DisableGUI == false) {
 					if (GameObject.Find ("Jeans_1_un") == null && GameObject.Find ("Jeans_1") == null) {
 						GameObject Jeans = Instantiate (Resources.Load ("Prefabes/JeansPrefab")) as GameObject;
 						Jeans.name = "Jeans_1";
@@ -646,7 +646,7 @@ public class SpawnItems : MonoBehaviour {
 
                 }
 
-				if (GUI.Button (new Rect (213, 0, 70, 70), (Texture)holidayskirt1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (213, 0, 70, 70), holidayskirt1) && DisableGUI == false) {
 					if (GameObject.Find ("HolidaySkirt_1_un") == null && GameObject.Find ("HolidaySkirt_1") == null) {
 						GameObject HolidaySkirt = Instantiate (Resources.Load ("Prefabes/HolidaySkirtPrefab")) as GameObject;
 						HolidaySkirt.name = "HolidaySkirt_1";
@@ -666,7 +666,7 @@ public class SpawnItems : MonoBehaviour {
 			GUI.EndScrollView ();
 
 			scrollViewVectorShoe = GUI.BeginScrollView(new Rect(Screen.width - 485, 405, 323, 75), scrollViewVectorShoe, new Rect(0, 0, 570, 70));
-				if (GUI.Button (new Rect (0, 0, 70, 70), (Texture)shoe1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (0, 0, 70, 70), shoe1) && DisableGUI == false) {
 					if (GameObject.Find ("Shoes_1_un") == null && GameObject.Find ("Shoes_1") == null) {
 						GameObject Shoes = Instantiate (Resources.Load ("Prefabes/ShoesPrefab")) as GameObject;
                         Shoes.name = "Shoes_1";
@@ -683,7 +683,7 @@ public class SpawnItems : MonoBehaviour {
                     }
 
                 }
-				if (GUI.Button (new Rect (71, 0, 70, 70), (Texture)holidayshoes1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (71, 0, 70, 70), holidayshoes1) && DisableGUI == false) {
 					if (GameObject.Find ("HolidayShoes_1_un") == null && GameObject.Find ("HolidayShoes_1") == null) {
 						GameObject HolidayShoes = Instantiate (Resources.Load ("Prefabes/HolidayShoesPrefab")) as GameObject;
 						HolidayShoes.name = "HolidayShoes_1";
@@ -702,7 +702,7 @@ public class SpawnItems : MonoBehaviour {
 					}
 					
 				}
-				if (GUI.Button (new Rect (142, 0, 70, 70), (Texture)boots1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (142, 0, 70, 70), boots1) && DisableGUI == false) {
 					if (GameObject.Find ("Boots_1_un") == null && GameObject.Find ("Boots_1") == null) {
 						GameObject Boots = Instantiate (Resources.Load ("Prefabes/BootsPrefab")) as GameObject;
 						Boots.name = "Boots_1";
@@ -719,7 +719,7 @@ public class SpawnItems : MonoBehaviour {
                     }
 
                 }
-				if (GUI.Button (new Rect (213, 0, 70, 70), (Texture)baseboots1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (213, 0, 70, 70), baseboots1) && DisableGUI == false) {
 					if (GameObject.Find ("BaseBoots_1_un") == null && GameObject.Find ("BaseBoots_1") == null) {
 						GameObject BaseBoots = Instantiate (Resources.Load ("Prefabes/BaseBootsPrefab")) as GameObject;
 						BaseBoots.name = "BaseBoots_1";
@@ -736,7 +736,7 @@ public class SpawnItems : MonoBehaviour {
 					}
 				}
 
-				if (GUI.Button (new Rect (284, 0, 70, 70), (Texture)socks1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (284, 0, 70, 70), socks1) && DisableGUI == false) {
 					if (GameObject.Find ("Socks_1_un") == null && GameObject.Find ("Socks_1") == null) {
 						GameObject Socks = Instantiate (Resources.Load ("Prefabes/SocksPrefab")) as GameObject;
 						Socks.name = "Socks_1";
@@ -780,7 +780,7 @@ public class SpawnItems : MonoBehaviour {
 					}
 				}
 
-				if (GUI.Button (new Rect (355, 0, 70, 70), (Texture)wintersocks1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (355, 0, 70, 70), wintersocks1) && DisableGUI == false) {
 					if (GameObject.Find ("WinterSocks_1_un") == null && GameObject.Find ("WinterSocks_1") == null) {
 						GameObject WinterSocks = Instantiate (Resources.Load ("Prefabes/WinterSocksPrefab")) as GameObject;
 						WinterSocks.name = "WinterSocks_1";
@@ -824,7 +824,7 @@ public class SpawnItems : MonoBehaviour {
 					}
 				}
 
-				if (GUI.Button (new Rect (426, 0, 70, 70), (Texture)redrainboots1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (426, 0, 70, 70), redrainboots1) && DisableGUI == false) {
 					if (GameObject.Find ("RainBootsRed_1_un") == null && GameObject.Find ("RainBootsRed_1") == null) {
 						GameObject RainBoots = Instantiate (Resources.Load ("Prefabes/RainBootsRedPrefab")) as GameObject;
 						RainBoots.name = "RainBootsRed_1";
@@ -842,7 +842,7 @@ public class SpawnItems : MonoBehaviour {
 					
 				}
 
-				if (GUI.Button (new Rect (497, 0, 70, 70), (Texture)brownrainboots1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (497, 0, 70, 70), brownrainboots1) && DisableGUI == false) {
 					if (GameObject.Find ("RainBootsBrown_1_un") == null && GameObject.Find ("RainBootsBrown_1") == null) {
 						GameObject RainBoots = Instantiate (Resources.Load ("Prefabes/RainBootsBrownPrefab")) as GameObject;
 						RainBoots.name = "RainBootsBrown_1";
@@ -865,7 +865,7 @@ public class SpawnItems : MonoBehaviour {
 
 			scrollViewVectorOther = GUI.BeginScrollView(new Rect(Screen.width - 106, 65, 100, 516), scrollViewVectorOther, new Rect(0, 0, 70, 525));
 
-				if (GUI.Button (new Rect (0, 0, 70, 70), (Texture)umbrella1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (0, 0, 70, 70), umbrella1) && DisableGUI == false) {
 					if (GameObject.Find ("Umbrella_1_un") == null && GameObject.Find ("Umbrella_1") == null) {
 						GameObject Umbrella = Instantiate (Resources.Load ("Prefabes/UmbrellaPrefab")) as GameObject;
 						Umbrella.name = "Umbrella_1";
@@ -877,7 +877,7 @@ public class SpawnItems : MonoBehaviour {
                     }
 
                 }
-				if (GUI.Button (new Rect (0, 71, 70, 70), (Texture)snowboard1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (0, 71, 70, 70), snowboard1) && DisableGUI == false) {
 					if (GameObject.Find ("SnowBoard_1_un") == null && GameObject.Find ("SnowBoard_1") == null) {
 						GameObject SnowBoard = Instantiate (Resources.Load ("Prefabes/SnowBoardPrefab")) as GameObject;
 						SnowBoard.name = "SnowBoard_1";
@@ -893,7 +893,7 @@ public class SpawnItems : MonoBehaviour {
                     }
 
                 }
-				if (GUI.Button (new Rect (0, 142, 70, 70), (Texture)beachbag1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (0, 142, 70, 70), beachbag1) && DisableGUI == false) {
 					if (GameObject.Find ("BeachBagNew_1_un") == null && GameObject.Find ("BeachBagNew_1") == null) {
 						GameObject BeachBag = Instantiate (Resources.Load ("Prefabes/BeachBagNewPrefab")) as GameObject;
                         BeachBag.name = "BeachBagNew_1";
@@ -909,7 +909,7 @@ public class SpawnItems : MonoBehaviour {
                     }
 
                 }
-				if (GUI.Button (new Rect (0, 213, 70, 70), (Texture)basebag1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (0, 213, 70, 70), basebag1) && DisableGUI == false) {
 					if (GameObject.Find ("BaseBag_1_un") == null && GameObject.Find ("BaseBag_1") == null) {
 						GameObject BaseBag = Instantiate (Resources.Load ("Prefabes/BaseBagPrefab")) as GameObject;
                         BaseBag.name = "BaseBag_1";
@@ -925,7 +925,7 @@ public class SpawnItems : MonoBehaviour {
                     }
 
                 }
-				if (GUI.Button (new Rect (0, 284, 70, 70), (Texture)holidayfan1) && DisableGUI == false) {
+				if (GUI.Button (new Rect (0, 284, 70, 70), holidayfan1) && DisableGUI == false) {
 					if (GameObject.Find ("HolidayFan_1_un") == null && GameObject.Find ("HolidayFan_1") == null) {
 						GameObject Fan = Instantiate (Resources.Load ("Prefabes/HolidayFanPrefab")) as GameObject;
                         Fan.name = "HolidayFan_1";
