@@ -7,16 +7,16 @@ public class Sounds : MonoBehaviour {
 	public static AudioClip Click ;
 	
 	
-	public static Sounds instance2 = null;
+	public static Sounds instance = null;
 	
 	void Start () {
-		if (instance2 != null)
+		if (instance != null)
 		{
 			Destroy (gameObject);
 			Debug.Log ("One Music Destroyed");
 			return ;
 		}
-		instance2 = this ;
+		instance = this ;
 		DontDestroyOnLoad (gameObject);
 		audio.Play ();
 	}
