@@ -53,47 +53,47 @@ public class FinalMenu : MonoBehaviour
 		if (TheLevelName == "Library" && MyVars.RandomScreens == false) {MyVars.RandomScreens = true;}
 		ClothesOn = GameObject.FindGameObjectsWithTag("wearedtag");
 
-		foreach (GameObject hat in ClothesOn) {
-			hat.transform.position = new Vector2(DragPrefabsByImya.xNol,DragPrefabsByImya.yNol-0.6f);
+		foreach (GameObject cloth in ClothesOn) {
+			cloth.transform.position = new Vector2(DragPrefabsByImya.xNol,DragPrefabsByImya.yNol-0.6f);
 
-			if(hat.name == "WinterHat_1" ||hat.name == "Boots_1" ||hat.name == "Jacket_1" ||hat.name == "Pants_1" ||hat.name == "Sweater_1" || hat.name == "HolidayHairdress_1" || hat.name == "BaseGlass_1" || hat.name == "HolidayMask_1")
+			if(cloth.name == "WinterHat_1" ||cloth.name == "Boots_1" ||cloth.name == "Jacket_1" ||cloth.name == "Pants_1" ||cloth.name == "Sweater_1" || cloth.name == "HolidayHairdress_1" || cloth.name == "BaseGlass_1" || cloth.name == "HolidayMask_1")
 			{
-				hat.transform.position = new Vector2(0,-0.65f);
+				cloth.transform.position = new Vector2(0,-0.65f);
 			}
 
-			if(hat.name == "BaseDress_1")
+			if(cloth.name == "BaseDress_1")
 			{
-				hat.transform.position = new Vector2(0,-0.64f);
+				cloth.transform.position = new Vector2(0,-0.64f);
 			}
 
-			if(hat.name == "BeachBagNew_1" ||hat.name == "BeachGlasses_1")
+			if(cloth.name == "BeachBagNew_1" ||cloth.name == "BeachGlasses_1")
 			{
-				hat.transform.position = new Vector2(0,-0.63f);
+				cloth.transform.position = new Vector2(0,-0.63f);
 			}
 
-			if(hat.name == "HolidayBolero_1")
+			if(cloth.name == "HolidayBolero_1")
 			{
-				hat.transform.position = new Vector2(0,-0.625f);
+				cloth.transform.position = new Vector2(0,-0.625f);
 			}
 
-			if(hat.name == "HolidayShoes_1")
+			if(cloth.name == "HolidayShoes_1")
 			{
-				hat.transform.position = new Vector2(0,-0.55f);
+				cloth.transform.position = new Vector2(0,-0.55f);
 			}
 
-			if(hat.name == "Mittens_1")
+			if(cloth.name == "Mittens_1")
 			{
-				hat.transform.position = new Vector2(0.02f,-0.63f);
+				cloth.transform.position = new Vector2(0.02f,-0.63f);
 			}
 
-			if(hat.name == "HolidayFan_1")
+			if(cloth.name == "HolidayFan_1")
 			{
-				hat.transform.position = new Vector2(0.03f,-0.605f);
+				cloth.transform.position = new Vector2(0.03f,-0.605f);
 			}
 
-			if(hat.name == "HolidayMittens_1")
+			if(cloth.name == "HolidayMittens_1")
 			{
-				hat.transform.position = new Vector2(0.012f,-0.62f);
+				cloth.transform.position = new Vector2(0.012f,-0.62f);
 			}
 		}
 
@@ -126,8 +126,8 @@ public class FinalMenu : MonoBehaviour
 						Destroy(GameObject.Find("LeaveSounds"));
 						AutoFade.LoadLevel(0,0.5f,0.5f,Color.white);
 						Destroy(GameObject.Find("NewModel"));
-						foreach (GameObject hat in ClothesOn) {
-							Destroy(hat);}
+						foreach (GameObject cloth in ClothesOn) {
+							Destroy(cloth);}
 							FlexibleSpawnItems.ifFinal = false;
 			    	}
 

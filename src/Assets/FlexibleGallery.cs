@@ -67,8 +67,8 @@ public class FlexibleGallery : MonoBehaviour {
 	
 	void Awake () {
 		WearedClothes = GameObject.FindGameObjectsWithTag ("wearedtag");
-		foreach (GameObject doll in WearedClothes)
-			Destroy(doll);//Уничтожить одежду на кукле, если она есть.
+		foreach (GameObject cloth in WearedClothes)
+			Destroy(cloth);//Уничтожить одежду на кукле, если она есть.
 		
 		if(Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.WindowsPlayer) {
 			Directory.CreateDirectory("C:/DressFreedaScreenShots");//До первого снимка папки ещё нет

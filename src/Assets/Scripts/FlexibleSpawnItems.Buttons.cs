@@ -31,8 +31,8 @@ public partial class FlexibleSpawnItems : MonoBehaviour {
 			//WearedClothes, нужен, чтобы перехатывать все надетые вещы перед загрузкой новой сцены
 			ifFinal = true;
 			WearedClothes = GameObject.FindGameObjectsWithTag("wearedtag");
-			foreach ( GameObject zz in WearedClothes ) {
-				DontDestroyOnLoad(zz);
+			foreach ( GameObject cloth in WearedClothes ) {
+				DontDestroyOnLoad(cloth);
 			}
 		}	
 
@@ -539,13 +539,13 @@ public partial class FlexibleSpawnItems : MonoBehaviour {
 
 			//Для одетых по слоям предметов
 			WearedClothes = GameObject.FindGameObjectsWithTag("wearedtag");
-			foreach ( GameObject zz in WearedClothes ) {
-				zz.gameObject.SetActive(false);
+			foreach ( GameObject cloth in WearedClothes ) {
+				cloth.gameObject.SetActive(false);
 			}
 			//Одетые по слоям предметы
 			UnWearedClothes = GameObject.FindGameObjectsWithTag("unwearedtag");
-			foreach ( GameObject zz in UnWearedClothes ) {
-				zz.gameObject.SetActive(false);
+			foreach ( GameObject cloth in UnWearedClothes ) {
+				cloth.gameObject.SetActive(false);
 			}
 
 			//Запуск
@@ -559,12 +559,12 @@ public partial class FlexibleSpawnItems : MonoBehaviour {
 			}
 
 			//Для одетых по слоям предметов
-			foreach ( GameObject zz in WearedClothes ) {
-				zz.gameObject.SetActive(true);
+			foreach ( GameObject cloth in WearedClothes ) {
+				cloth.gameObject.SetActive(true);
 			}
 			//Одетые по слоям предметы
-			foreach ( GameObject zz in UnWearedClothes ) {
-				zz.gameObject.SetActive(true);
+			foreach ( GameObject cloth in UnWearedClothes ) {
+				cloth.gameObject.SetActive(true);
 			}
 
 			//Запуск
