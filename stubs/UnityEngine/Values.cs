@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's value types and small static classes the game calls:
-// Vector2, Vector3, Quaternion, Color, Rect, Mathf, Random, Time, Screen, Input, Debug, Resources
+// Vector2, Vector3, Quaternion, Color, Rect, Random, Time, Screen, Input, Debug, Resources
 // and the coroutine yield instructions.
 using System;
 
@@ -38,11 +38,6 @@ namespace UnityEngine
 		public float x, y, width, height;
 		public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
 		internal bool Contains(Vector2 p) { return p.x >= x && p.x < x + width && p.y >= y && p.y < y + height; }
-	}
-
-	public static class Mathf
-	{
-		public static int FloorToInt(float f) { return (int)Math.Floor(f); }
 	}
 
 	public static class Random

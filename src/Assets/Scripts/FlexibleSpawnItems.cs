@@ -273,10 +273,9 @@ public partial class FlexibleSpawnItems : MonoBehaviour
 		playSchool=false;
 		playSport=false;
 		ifFinal=false;
-		float temp=Random.Range(0,140);
 		if (MyVars.Level==0) 
 		{
-			weather=Mathf.FloorToInt(temp);
+			weather=Random.Range(0,140);
 		}
 		else
 		{
