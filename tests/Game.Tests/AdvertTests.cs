@@ -1,6 +1,6 @@
 namespace Game.Tests;
 
-/// <summary>Job 9: the banner, its close button, the buy-clothes link and the advert pair (FlexibleSpawnItems).</summary>
+/// <summary>The banner, its close button, the buy-clothes link and the advert pair (FlexibleSpawnItems).</summary>
 public class AdvertTests
 {
 	static string Banner(string show) => show.Split('\n').Last(l => l.StartsWith("banner "));

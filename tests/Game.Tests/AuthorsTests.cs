@@ -1,6 +1,6 @@
 namespace Game.Tests;
 
-/// <summary>Job 8: the authors' screen, site links, privacy policy, tip and greeting card (FlexibleSpawnItems).</summary>
+/// <summary>The authors' screen, site links, privacy policy, tip and greeting card (FlexibleSpawnItems).</summary>
 public class AuthorsTests
 {
 	[Fact]

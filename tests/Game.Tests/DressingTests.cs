@@ -1,6 +1,6 @@
 namespace Game.Tests;
 
-/// <summary>Jobs 3-6: the dressing room's task, dressing by buttons and by dragging, leaving with Go.</summary>
+/// <summary>The dressing room's task, dressing by buttons and by dragging, leaving with Go.</summary>
 public class DressingTests
 {
 	static readonly string[] Winter8 = { "SpawnWinterHat", "SpawnWinterBoots", "SpawnWinterSocks", "SpawnWinterJacket",

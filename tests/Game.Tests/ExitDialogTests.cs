@@ -1,6 +1,6 @@
 namespace Game.Tests;
 
-/// <summary>Job 13: the exit dialog / rate us (RateUs), and job 14: the named greeting card (NamedGreating).</summary>
+/// <summary>The exit dialog / rate us (RateUs), and the named greeting card (NamedGreating).</summary>
 public class ExitDialogTests
 {
 	[Fact]

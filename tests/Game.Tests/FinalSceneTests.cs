@@ -2,7 +2,7 @@ using System.Text.RegularExpressions;
 
 namespace Game.Tests;
 
-/// <summary>Job 10: the final scene (FrexibleScreenshot), and job 11: the older one (FinalMenu, IMGUI).</summary>
+/// <summary>The final scene (FrexibleScreenshot), and the older one (FinalMenu, IMGUI).</summary>
 public class FinalSceneTests
 {
 	static readonly string[] WinterDressedAndGone = Play.Room("SpawnWinterHat", "SpawnWinterBoots", "SpawnWinterSocks", "SpawnWinterJacket",

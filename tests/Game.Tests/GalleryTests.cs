@@ -1,6 +1,6 @@
 namespace Game.Tests;
 
-/// <summary>Job 12: the gallery (FlexibleGallery).</summary>
+/// <summary>The gallery (FlexibleGallery).</summary>
 public class GalleryTests
 {
 	// Четыре снимка сезонов по порядку: зима самая старая, праздник самый новый.

@@ -1,6 +1,6 @@
 namespace Game.Tests;
 
-/// <summary>Job 18: the photo upload (ScreenShotUpload), and job 19: music, overlays and faded scene changes.</summary>
+/// <summary>The photo upload (ScreenShotUpload), and music, overlays and faded scene changes.</summary>
 public class MediaTests
 {
 	[Fact]

@@ -1,6 +1,6 @@
 namespace Game.Tests;
 
-/// <summary>Jobs 15-17: the older dressing room (SpawnItems), the older scene clothes (Example, Dragging) and the drag tools.</summary>
+/// <summary>The older dressing room (SpawnItems), the older scene clothes (Example, Dragging) and the drag tools.</summary>
 public class OlderScriptsTests
 {
 	static string Labels(string show) => string.Join("|", show.Split('\n').Where(l => l.Contains("\" Label ")).Select(l => l.Split('"')[1]));

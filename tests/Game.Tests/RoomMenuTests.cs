@@ -1,6 +1,6 @@
 namespace Game.Tests;
 
-/// <summary>Job 7: the dressing room's menu (FlexibleSpawnItems).</summary>
+/// <summary>The dressing room's menu (FlexibleSpawnItems).</summary>
 public class RoomMenuTests
 {
 	[Fact]

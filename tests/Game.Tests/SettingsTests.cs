@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace Game.Tests;
 
-/// <summary>Job 2: settings and progress (MyVars).</summary>
+/// <summary>Settings and progress (MyVars).</summary>
 public class SettingsTests
 {
 	[Theory]

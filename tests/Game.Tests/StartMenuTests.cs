@@ -1,6 +1,6 @@
 namespace Game.Tests;
 
-/// <summary>Job 1: the start menu, scene 0 (NewStartMenu).</summary>
+/// <summary>The start menu, scene 0 (NewStartMenu).</summary>
 public class StartMenuTests
 {
 	// Кнопки меню: открыть (20,20), после выезда - чтение, звук, заново, галерея, закрыть в столбце x=36.
